@@ -16,12 +16,18 @@ namespace PigLatin
             Console.WriteLine("With this function, you can speak fluent piglatin! (assuming you can read it fluently)\n\t(' . (oo) . `)");
             Console.ResetColor();
             string userinput = Console.ReadLine();
+            // At the end of the input (piped input, or Ctrl+D) ReadLine gives null, and the program ends.
+            if (userinput == null)
+            {
+                return;
+            }
             if (userinput == "")
             {
                 Console.ForegroundColor = ConsoleColor.Red;
                 Console.WriteLine("You didn't give me a sentence..");
                 Console.ResetColor();
                 IgLatinpay();
+                return;
             }
             // Only single spaces separate words. Tabs and other whitespace stay inside a word.
             string[] sentenceSplit = userinput.Split(" ");

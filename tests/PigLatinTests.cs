@@ -6,14 +6,13 @@ namespace PigLatin.Tests
 {
     public class PigLatinTests
     {
-        // The loop asks again for ever; at end of input ReadLine gives null and the run ends
-        // with a NullReferenceException, so each run returns what was printed up to then.
+        // The loop asks again until the input ends, then returns; each run returns all that was printed.
         private static string Run(string input)
         {
             var output = new StringWriter();
             Console.SetIn(new StringReader(input));
             Console.SetOut(output);
-            Assert.Throws<NullReferenceException>(() => PigLatin.IgLatinpay());
+            PigLatin.IgLatinpay();
             return output.ToString();
         }
 
@@ -34,6 +33,9 @@ namespace PigLatin.Tests
             int refusal = output.IndexOf("You didn't give me a sentence..");
             Assert.True(refusal >= 0);
             Assert.Contains("igpay", output.Substring(refusal));
+            // The input ends at the prompt after "igpay", and the run ends there.
+            Assert.EndsWith("igpay" + Environment.NewLine + "With this function, you can speak fluent piglatin! "
+                + "(assuming you can read it fluently)\n\t(' . (oo) . `)" + Environment.NewLine, output);
         }
     }
 }
