@@ -12,6 +12,7 @@ namespace PigLatin
         //You can't Igpay Atinlay, but you can Igpay Atinlatay
         public static void IgLatinpay()
         {
+        prompt:
             Console.ForegroundColor = ConsoleColor.Magenta;
             Console.WriteLine("With this function, you can speak fluent piglatin! (assuming you can read it fluently)\n\t(' . (oo) . `)");
             Console.ResetColor();
@@ -26,8 +27,7 @@ namespace PigLatin
                 Console.ForegroundColor = ConsoleColor.Red;
                 Console.WriteLine("You didn't give me a sentence..");
                 Console.ResetColor();
-                IgLatinpay();
-                return;
+                goto prompt;
             }
             // Only single spaces separate words. Tabs and other whitespace stay inside a word.
             string[] sentenceSplit = userinput.Split(" ");
@@ -67,8 +67,8 @@ namespace PigLatin
                 }
             }
             Console.WriteLine(string.Join(" ", holderString));
-            // Each new prompt is a nested call, so every sentence adds a stack frame.
-            IgLatinpay();
+            // Each new prompt jumps back to the start, so the stack stays flat however many sentences come.
+            goto prompt;
         }
     }
 }
